@@ -105,12 +105,12 @@ namespace AppServer
         /// </summary>
         public MXTaxRegimeTableset GetBySysRowID(Guid id)
         {
-            DataRow[] rows = this.store.Rows.Cast<DataRow>().Where(row => (Guid)row["SysRowID"] == id).ToArray();
-            if (rows.Length == 0)
+            MXTaxRegimeTableset tableset = this.GetBySysRowIDs(new List<Guid>() { id });
+            if (tableset.MXTaxRegime.Count == 0)
             {
                 throw Fault(string.Format("MXTaxRegime with SysRowID {0} not found.", id));
             }
-            return ToTableset<MXTaxRegimeTableset>(rows, new Erp.BO.MXTaxRegimeDataSet());
+            return tableset;
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace Epicor.ServiceModel.Channels
 
         private TContract channel;
 
-        private System.Diagnostics.Stopwatch callTime = new System.Diagnostics.Stopwatch();
+        private readonly System.Diagnostics.Stopwatch callTime = new System.Diagnostics.Stopwatch();
 
         /// <summary>
         /// Makes a channel for the binding and URI; the identity may be null.
