@@ -49,9 +49,7 @@ namespace AppServer
                 }
                 foreach (DataRow row in sent.Rows)
                 {
-                    DataRow stored = this.Find((string)row["TaxRegime"]) ?? this.Insert((string)row["TaxRegime"]);
-                    Write(row, stored);
-                    saved.Add(stored);
+                    saved.Add(this.Upsert(row));
                 }
             });
             ds = ToTableset<MXTaxRegimeTableset>(saved, new Erp.BO.MXTaxRegimeDataSet());
@@ -182,12 +180,7 @@ namespace AppServer
                     errors.BOUpdError.Add(new BOUpdErrorRow() { TableName = "MXTaxRegime", ErrorRowIdent = ds.MXTaxRegime[i].ToString(), ErrorText = "TaxRegime is required." });
                     continue;
                 }
-                this.Save(() =>
-                {
-                    DataRow stored = this.Find(taxRegime) ?? this.Insert(taxRegime);
-                    Write(sent.Rows[i], stored);
-                    saved.Add(stored);
-                });
+                this.Save(() => saved.Add(this.Upsert(sent.Rows[i])));
             }
             errorsOccurred = !continueProcessingOnError && errors.BOUpdError.Count > 0;
             ds = ToTableset<UpdExtMXTaxRegimeTableset>(saved, new Erp.BO.UpdExtMXTaxRegimeDataSet());
@@ -267,14 +260,32 @@ namespace AppServer
         }
 
         /// <summary>
-        /// The stored row of the key; an empty or unknown key is a fault.
+        /// An empty key is a fault.
         /// </summary>
-        private DataRow Get(string taxRegime)
+        private static void RequireTaxRegime(string taxRegime)
         {
             if (string.IsNullOrEmpty(taxRegime))
             {
                 throw Fault("TaxRegime is required.");
             }
+        }
+
+        /// <summary>
+        /// Writes the row to the stored row of its key, inserting a new key; returns the stored row.
+        /// </summary>
+        private DataRow Upsert(DataRow row)
+        {
+            DataRow stored = this.Find((string)row["TaxRegime"]) ?? this.Insert((string)row["TaxRegime"]);
+            Write(row, stored);
+            return stored;
+        }
+
+        /// <summary>
+        /// The stored row of the key; an empty or unknown key is a fault.
+        /// </summary>
+        private DataRow Get(string taxRegime)
+        {
+            RequireTaxRegime(taxRegime);
             DataRow row = this.Find(taxRegime);
             if (row == null)
             {
@@ -289,10 +300,7 @@ namespace AppServer
         /// </summary>
         private DataRow Insert(string taxRegime)
         {
-            if (string.IsNullOrEmpty(taxRegime))
-            {
-                throw Fault("TaxRegime is required.");
-            }
+            RequireTaxRegime(taxRegime);
             MXTaxRegimeTableset tableset = new MXTaxRegimeTableset();
             tableset.MXTaxRegime.Add(new MXTaxRegimeRow() { Company = this.company, TaxRegime = taxRegime, SysRowID = Guid.NewGuid() });
             return this.store.Rows.Add(ToDataTable(tableset).Rows[0].ItemArray);
