@@ -74,8 +74,8 @@ namespace Erp.Proxy.BO
             this.HandleContractInitCall(true);
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
-                this.AddTraceParam("oldDefaultRow", "System.String", "", ((object)(oldDefaultRow)));
-                this.AddTraceParam("ds", "Erp.BO.MXTaxRegimeDataSet", "ref", (((int)(Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level) < 3) ? ((object)(ds.Clone())) : ((object)(ds.Copy()))));
+                this.AddTraceParam("oldDefaultRow", "System.String", "", oldDefaultRow);
+                this.AddTraceParam("ds", "Erp.BO.MXTaxRegimeDataSet", "ref", Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level < System.Diagnostics.TraceLevel.Info ? ds.Clone() : ds.Copy());
             }
             Erp.Tablesets.MXTaxRegimeTableset tablesetds = new Erp.Tablesets.MXTaxRegimeTableset();
             // Marshals the dataset to the tableset
@@ -99,7 +99,7 @@ namespace Erp.Proxy.BO
                     if (((Ice.Diagnostics.DataTracer.TraceVerbose == true) 
                                 && (Ice.Diagnostics.DataTracer.ReturnDataVerbose == true)))
                     {
-                        this.AddTraceReturnValue("ds", "Erp.Tablesets.MXTaxRegimeTableset", "out", ((object)(ds.Copy())));
+                        this.AddTraceReturnValue("ds", "Erp.Tablesets.MXTaxRegimeTableset", "out", ds.Copy());
                     }
                     // Exit the loop since no exception was thrown
                     return;
@@ -127,7 +127,7 @@ namespace Erp.Proxy.BO
             this.HandleContractInitCall(true);
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
-                this.AddTraceParam("ds", "Erp.BO.MXTaxRegimeDataSet", "ref", (((int)(Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level) < 3) ? ((object)(ds.Clone())) : ((object)(ds.Copy()))));
+                this.AddTraceParam("ds", "Erp.BO.MXTaxRegimeDataSet", "ref", Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level < System.Diagnostics.TraceLevel.Info ? ds.Clone() : ds.Copy());
             }
             Erp.Tablesets.MXTaxRegimeTableset tablesetds = new Erp.Tablesets.MXTaxRegimeTableset();
             // Marshals the dataset to the tableset
@@ -151,7 +151,7 @@ namespace Erp.Proxy.BO
                     if (((Ice.Diagnostics.DataTracer.TraceVerbose == true) 
                                 && (Ice.Diagnostics.DataTracer.ReturnDataVerbose == true)))
                     {
-                        this.AddTraceReturnValue("ds", "Erp.Tablesets.MXTaxRegimeTableset", "out", ((object)(ds.Copy())));
+                        this.AddTraceReturnValue("ds", "Erp.Tablesets.MXTaxRegimeTableset", "out", ds.Copy());
                     }
                     // Exit the loop since no exception was thrown
                     return;
@@ -179,7 +179,7 @@ namespace Erp.Proxy.BO
             this.HandleContractInitCall(true);
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
-                this.AddTraceParam("taxRegime", "System.String", "", ((object)(taxRegime)));
+                this.AddTraceParam("taxRegime", "System.String", "", taxRegime);
             }
             this.RetryCount = this.OperationRetryCount;
             for (; (this.RetryCount >= 0); this.RetryCount = this.HandlePrepareForRetry())
@@ -218,7 +218,7 @@ namespace Erp.Proxy.BO
             this.HandleContractInitCall(true);
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
-                this.AddTraceParam("taxRegime", "System.String", "", ((object)(taxRegime)));
+                this.AddTraceParam("taxRegime", "System.String", "", taxRegime);
             }
             Erp.BO.MXTaxRegimeDataSet returnDS = new Erp.BO.MXTaxRegimeDataSet();
             this.RetryCount = this.OperationRetryCount;
@@ -240,7 +240,7 @@ namespace Erp.Proxy.BO
                     if (((Ice.Diagnostics.DataTracer.TraceVerbose == true) 
                                 && (Ice.Diagnostics.DataTracer.ReturnDataVerbose == true)))
                     {
-                        this.AddTraceReturnValue("returnDS", "Erp.BO.MXTaxRegimeDataSet", "", ((object)(returnDS.Copy())));
+                        this.AddTraceReturnValue("returnDS", "Erp.BO.MXTaxRegimeDataSet", "", returnDS.Copy());
                     }
                     // Exit the loop since no exception was thrown
                     return returnDS;
@@ -273,10 +273,10 @@ namespace Erp.Proxy.BO
             this.HandleContractInitCall(true);
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
-                this.AddTraceParam("whereClause", "System.String", "", ((object)(whereClause)));
-                this.AddTraceParam("pageSize", "System.Int32", "", ((object)(pageSize)));
-                this.AddTraceParam("absolutePage", "System.Int32", "", ((object)(absolutePage)));
-                this.AddTraceParam("morePages", "System.Boolean", "out", ((object)(morePages)));
+                this.AddTraceParam("whereClause", "System.String", "", whereClause);
+                this.AddTraceParam("pageSize", "System.Int32", "", pageSize);
+                this.AddTraceParam("absolutePage", "System.Int32", "", absolutePage);
+                this.AddTraceParam("morePages", "System.Boolean", "out", morePages);
             }
             Erp.BO.MXTaxRegimeListDataSet returnDS = new Erp.BO.MXTaxRegimeListDataSet();
             this.RetryCount = this.OperationRetryCount;
@@ -298,8 +298,8 @@ namespace Erp.Proxy.BO
                     if (((Ice.Diagnostics.DataTracer.TraceVerbose == true) 
                                 && (Ice.Diagnostics.DataTracer.ReturnDataVerbose == true)))
                     {
-                        this.AddTraceReturnValue("returnDS", "Erp.BO.MXTaxRegimeListDataSet", "", ((object)(returnDS.Copy())));
-                        this.AddTraceReturnValue("morePages", "System.Boolean", "out", ((object)(morePages)));
+                        this.AddTraceReturnValue("returnDS", "Erp.BO.MXTaxRegimeListDataSet", "", returnDS.Copy());
+                        this.AddTraceReturnValue("morePages", "System.Boolean", "out", morePages);
                     }
                     // Exit the loop since no exception was thrown
                     return returnDS;
@@ -332,10 +332,10 @@ namespace Erp.Proxy.BO
             this.HandleContractInitCall(true);
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
-                this.AddTraceParam("whereClauseMXTaxRegime", "System.String", "", ((object)(whereClauseMXTaxRegime)));
-                this.AddTraceParam("pageSize", "System.Int32", "", ((object)(pageSize)));
-                this.AddTraceParam("absolutePage", "System.Int32", "", ((object)(absolutePage)));
-                this.AddTraceParam("morePages", "System.Boolean", "out", ((object)(morePages)));
+                this.AddTraceParam("whereClauseMXTaxRegime", "System.String", "", whereClauseMXTaxRegime);
+                this.AddTraceParam("pageSize", "System.Int32", "", pageSize);
+                this.AddTraceParam("absolutePage", "System.Int32", "", absolutePage);
+                this.AddTraceParam("morePages", "System.Boolean", "out", morePages);
             }
             Erp.BO.MXTaxRegimeDataSet returnDS = new Erp.BO.MXTaxRegimeDataSet();
             this.RetryCount = this.OperationRetryCount;
@@ -357,8 +357,8 @@ namespace Erp.Proxy.BO
                     if (((Ice.Diagnostics.DataTracer.TraceVerbose == true) 
                                 && (Ice.Diagnostics.DataTracer.ReturnDataVerbose == true)))
                     {
-                        this.AddTraceReturnValue("returnDS", "Erp.BO.MXTaxRegimeDataSet", "", ((object)(returnDS.Copy())));
-                        this.AddTraceReturnValue("morePages", "System.Boolean", "out", ((object)(morePages)));
+                        this.AddTraceReturnValue("returnDS", "Erp.BO.MXTaxRegimeDataSet", "", returnDS.Copy());
+                        this.AddTraceReturnValue("morePages", "System.Boolean", "out", morePages);
                     }
                     // Exit the loop since no exception was thrown
                     return returnDS;
@@ -387,7 +387,7 @@ namespace Erp.Proxy.BO
             this.HandleContractInitCall(true);
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
-                this.AddTraceParam("id", "System.Guid", "", ((object)(id)));
+                this.AddTraceParam("id", "System.Guid", "", id);
             }
             Erp.BO.MXTaxRegimeDataSet returnDS = new Erp.BO.MXTaxRegimeDataSet();
             this.RetryCount = this.OperationRetryCount;
@@ -409,7 +409,7 @@ namespace Erp.Proxy.BO
                     if (((Ice.Diagnostics.DataTracer.TraceVerbose == true) 
                                 && (Ice.Diagnostics.DataTracer.ReturnDataVerbose == true)))
                     {
-                        this.AddTraceReturnValue("returnDS", "Erp.BO.MXTaxRegimeDataSet", "", ((object)(returnDS.Copy())));
+                        this.AddTraceReturnValue("returnDS", "Erp.BO.MXTaxRegimeDataSet", "", returnDS.Copy());
                     }
                     // Exit the loop since no exception was thrown
                     return returnDS;
@@ -438,7 +438,7 @@ namespace Erp.Proxy.BO
             this.HandleContractInitCall(true);
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
-                this.AddTraceParam("ids", "System.Collections.Generic.List<System.Guid>", "", ((object)(ids)));
+                this.AddTraceParam("ids", "System.Collections.Generic.List<System.Guid>", "", ids);
             }
             Erp.BO.MXTaxRegimeDataSet returnDS = new Erp.BO.MXTaxRegimeDataSet();
             this.RetryCount = this.OperationRetryCount;
@@ -460,7 +460,7 @@ namespace Erp.Proxy.BO
                     if (((Ice.Diagnostics.DataTracer.TraceVerbose == true) 
                                 && (Ice.Diagnostics.DataTracer.ReturnDataVerbose == true)))
                     {
-                        this.AddTraceReturnValue("returnDS", "Erp.BO.MXTaxRegimeDataSet", "", ((object)(returnDS.Copy())));
+                        this.AddTraceReturnValue("returnDS", "Erp.BO.MXTaxRegimeDataSet", "", returnDS.Copy());
                     }
                     // Exit the loop since no exception was thrown
                     return returnDS;
@@ -489,7 +489,7 @@ namespace Erp.Proxy.BO
             this.HandleContractInitCall(true);
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
-                this.AddTraceParam("ds", "Erp.BO.MXTaxRegimeDataSet", "ref", (((int)(Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level) < 3) ? ((object)(ds.Clone())) : ((object)(ds.Copy()))));
+                this.AddTraceParam("ds", "Erp.BO.MXTaxRegimeDataSet", "ref", Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level < System.Diagnostics.TraceLevel.Info ? ds.Clone() : ds.Copy());
             }
             Erp.Tablesets.MXTaxRegimeTableset tablesetds = new Erp.Tablesets.MXTaxRegimeTableset();
             // Marshals the dataset to the tableset
@@ -513,7 +513,7 @@ namespace Erp.Proxy.BO
                     if (((Ice.Diagnostics.DataTracer.TraceVerbose == true) 
                                 && (Ice.Diagnostics.DataTracer.ReturnDataVerbose == true)))
                     {
-                        this.AddTraceReturnValue("ds", "Erp.Tablesets.MXTaxRegimeTableset", "out", ((object)(ds.Copy())));
+                        this.AddTraceReturnValue("ds", "Erp.Tablesets.MXTaxRegimeTableset", "out", ds.Copy());
                     }
                     // Exit the loop since no exception was thrown
                     return;
@@ -548,10 +548,10 @@ namespace Erp.Proxy.BO
             this.HandleContractInitCall(true);
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
-                this.AddTraceParam("ds", "Erp.BO.UpdExtMXTaxRegimeDataSet", "ref", (((int)(Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level) < 3) ? ((object)(ds.Clone())) : ((object)(ds.Copy()))));
-                this.AddTraceParam("continueProcessingOnError", "System.Boolean", "", ((object)(continueProcessingOnError)));
-                this.AddTraceParam("rollbackParentOnChildError", "System.Boolean", "", ((object)(rollbackParentOnChildError)));
-                this.AddTraceParam("errorsOccurred", "System.Boolean", "out", ((object)(errorsOccurred)));
+                this.AddTraceParam("ds", "Erp.BO.UpdExtMXTaxRegimeDataSet", "ref", Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level < System.Diagnostics.TraceLevel.Info ? ds.Clone() : ds.Copy());
+                this.AddTraceParam("continueProcessingOnError", "System.Boolean", "", continueProcessingOnError);
+                this.AddTraceParam("rollbackParentOnChildError", "System.Boolean", "", rollbackParentOnChildError);
+                this.AddTraceParam("errorsOccurred", "System.Boolean", "out", errorsOccurred);
             }
             Ice.BOUpdErrorDataSet returnDS = new Ice.BOUpdErrorDataSet();
             Erp.Tablesets.UpdExtMXTaxRegimeTableset tablesetds = new Erp.Tablesets.UpdExtMXTaxRegimeTableset();
@@ -581,9 +581,9 @@ namespace Erp.Proxy.BO
                     if (((Ice.Diagnostics.DataTracer.TraceVerbose == true) 
                                 && (Ice.Diagnostics.DataTracer.ReturnDataVerbose == true)))
                     {
-                        this.AddTraceReturnValue("returnDS", "BOUpdErrorDataSet", "", ((object)(((System.Data.DataSet)(returnDS)).Copy())));
-                        this.AddTraceReturnValue("errorsOccurred", "System.Boolean", "out", ((object)(errorsOccurred)));
-                        this.AddTraceReturnValue("ds", "Erp.Tablesets.UpdExtMXTaxRegimeTableset", "out", ((object)(ds.Copy())));
+                        this.AddTraceReturnValue("returnDS", "BOUpdErrorDataSet", "", returnDS.Copy());
+                        this.AddTraceReturnValue("errorsOccurred", "System.Boolean", "out", errorsOccurred);
+                        this.AddTraceReturnValue("ds", "Erp.Tablesets.UpdExtMXTaxRegimeTableset", "out", ds.Copy());
                     }
                     // Exit the loop since no exception was thrown
                     return returnDS;
