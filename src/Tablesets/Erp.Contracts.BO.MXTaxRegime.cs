@@ -198,9 +198,9 @@ namespace Erp.Tablesets
             // sets no specified flags.
             base.InitializeRow();
             // The argument 8 is the number of tracked columns, indices 0 through 7, Company
-            // through RowMod. Each setter passes its column's index to SetSpecifiedProperty, so
-            // the count and those indices must stay in step with MXTaxRegimeRowColumnName when a
-            // field is added.
+            // through RowMod. Each setter passes its column's MXTaxRegimeRowColumnName value to
+            // SetSpecifiedProperty, so the count must stay in step with that enum when a field is
+            // added.
             base.CreateSpecificProperties(8);
            InitializeValues(this);
         }
@@ -224,7 +224,7 @@ namespace Erp.Tablesets
                 this._Company = value;
                 if ((this._trackChanges == true))
                 {
-                    base.SetSpecifiedProperty(0, true);
+                    base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.Company, true);
                 }
             }
         }
@@ -237,7 +237,7 @@ namespace Erp.Tablesets
             this._Company = string.Empty;
             if ((this._trackChanges == true))
             {
-                base.SetSpecifiedProperty(0, false);
+                base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.Company, false);
             }
         }
         /// <summary>
@@ -260,7 +260,7 @@ namespace Erp.Tablesets
                 this._TaxRegime = value;
                 if ((this._trackChanges == true))
                 {
-                    base.SetSpecifiedProperty(1, true);
+                    base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.TaxRegime, true);
                 }
             }
         }
@@ -269,7 +269,7 @@ namespace Erp.Tablesets
             this._TaxRegime = string.Empty;
             if ((this._trackChanges == true))
             {
-                base.SetSpecifiedProperty(1, false);
+                base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.TaxRegime, false);
             }
         }
         /// <summary>
@@ -292,7 +292,7 @@ namespace Erp.Tablesets
                 this._IsDefault = value;
                 if ((this._trackChanges == true))
                 {
-                    base.SetSpecifiedProperty(2, true);
+                    base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.IsDefault, true);
                 }
             }
         }
@@ -305,7 +305,7 @@ namespace Erp.Tablesets
             this._IsDefault = default(bool);
             if ((this._trackChanges == true))
             {
-                base.SetSpecifiedProperty(2, false);
+                base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.IsDefault, false);
             }
         }
         /// <summary>
@@ -328,7 +328,7 @@ namespace Erp.Tablesets
                 this._SysRevID = value;
                 if ((this._trackChanges == true))
                 {
-                    base.SetSpecifiedProperty(3, true);
+                    base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.SysRevID, true);
                 }
             }
         }
@@ -340,7 +340,7 @@ namespace Erp.Tablesets
             this._SysRevID = default(long);
             if ((this._trackChanges == true))
             {
-                base.SetSpecifiedProperty(3, false);
+                base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.SysRevID, false);
             }
         }
         /// <summary>
@@ -363,7 +363,7 @@ namespace Erp.Tablesets
                 this._SysRowID = value;
                 if ((this._trackChanges == true))
                 {
-                    base.SetSpecifiedProperty(4, true);
+                    base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.SysRowID, true);
                 }
             }
         }
@@ -375,7 +375,7 @@ namespace Erp.Tablesets
             this._SysRowID = default(System.Guid);
             if ((this._trackChanges == true))
             {
-                base.SetSpecifiedProperty(4, false);
+                base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.SysRowID, false);
             }
         }
         /// <summary>
@@ -398,7 +398,7 @@ namespace Erp.Tablesets
                 this._Description = value;
                 if ((this._trackChanges == true))
                 {
-                    base.SetSpecifiedProperty(5, true);
+                    base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.Description, true);
                 }
             }
         }
@@ -407,7 +407,7 @@ namespace Erp.Tablesets
             this._Description = string.Empty;
             if ((this._trackChanges == true))
             {
-                base.SetSpecifiedProperty(5, false);
+                base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.Description, false);
             }
         }
         /// <summary>
@@ -432,7 +432,7 @@ namespace Erp.Tablesets
                 this._BitFlag = value;
                 if ((this._trackChanges == true))
                 {
-                    base.SetSpecifiedProperty(6, true);
+                    base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.BitFlag, true);
                 }
             }
         }
@@ -441,7 +441,7 @@ namespace Erp.Tablesets
             this._BitFlag = default(int);
             if ((this._trackChanges == true))
             {
-                base.SetSpecifiedProperty(6, false);
+                base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.BitFlag, false);
             }
         }
         /// <summary>
@@ -466,7 +466,7 @@ namespace Erp.Tablesets
                 this._RowMod = value;
                 if ((this._trackChanges == true))
                 {
-                    base.SetSpecifiedProperty(7, true);
+                    base.SetSpecifiedProperty((int)MXTaxRegimeRowColumnName.RowMod, true);
                 }
             }
         }
@@ -813,7 +813,7 @@ namespace Erp.Tablesets
                 this._Company = value;
                 if ((this._trackChanges == true))
                 {
-                    base.SetSpecifiedProperty(0, true);
+                    base.SetSpecifiedProperty((int)MXTaxRegimeListRowColumnName.Company, true);
                 }
             }
         }
@@ -822,7 +822,7 @@ namespace Erp.Tablesets
             this._Company = string.Empty;
             if ((this._trackChanges == true))
             {
-                base.SetSpecifiedProperty(0, false);
+                base.SetSpecifiedProperty((int)MXTaxRegimeListRowColumnName.Company, false);
             }
         }
         /// <summary>
@@ -845,7 +845,7 @@ namespace Erp.Tablesets
                 this._TaxRegime = value;
                 if ((this._trackChanges == true))
                 {
-                    base.SetSpecifiedProperty(1, true);
+                    base.SetSpecifiedProperty((int)MXTaxRegimeListRowColumnName.TaxRegime, true);
                 }
             }
         }
@@ -854,7 +854,7 @@ namespace Erp.Tablesets
             this._TaxRegime = string.Empty;
             if ((this._trackChanges == true))
             {
-                base.SetSpecifiedProperty(1, false);
+                base.SetSpecifiedProperty((int)MXTaxRegimeListRowColumnName.TaxRegime, false);
             }
         }
         /// <summary>
@@ -877,7 +877,7 @@ namespace Erp.Tablesets
                 this._IsDefault = value;
                 if ((this._trackChanges == true))
                 {
-                    base.SetSpecifiedProperty(2, true);
+                    base.SetSpecifiedProperty((int)MXTaxRegimeListRowColumnName.IsDefault, true);
                 }
             }
         }
@@ -886,7 +886,7 @@ namespace Erp.Tablesets
             this._IsDefault = default(bool);
             if ((this._trackChanges == true))
             {
-                base.SetSpecifiedProperty(2, false);
+                base.SetSpecifiedProperty((int)MXTaxRegimeListRowColumnName.IsDefault, false);
             }
         }
         /// <summary>
@@ -909,7 +909,7 @@ namespace Erp.Tablesets
                 this._SysRowID = value;
                 if ((this._trackChanges == true))
                 {
-                    base.SetSpecifiedProperty(3, true);
+                    base.SetSpecifiedProperty((int)MXTaxRegimeListRowColumnName.SysRowID, true);
                 }
             }
         }
@@ -918,7 +918,7 @@ namespace Erp.Tablesets
             this._SysRowID = default(System.Guid);
             if ((this._trackChanges == true))
             {
-                base.SetSpecifiedProperty(3, false);
+                base.SetSpecifiedProperty((int)MXTaxRegimeListRowColumnName.SysRowID, false);
             }
         }
         /// <summary>
@@ -941,7 +941,7 @@ namespace Erp.Tablesets
                 this._RowMod = value;
                 if ((this._trackChanges == true))
                 {
-                    base.SetSpecifiedProperty(4, true);
+                    base.SetSpecifiedProperty((int)MXTaxRegimeListRowColumnName.RowMod, true);
                 }
             }
         }
