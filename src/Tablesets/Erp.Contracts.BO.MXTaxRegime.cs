@@ -202,7 +202,7 @@ namespace Erp.Tablesets
             // SetSpecifiedProperty, so the count must stay in step with that enum when a field is
             // added.
             base.CreateSpecificProperties(8);
-           InitializeValues(this);
+            InitializeValues(this);
         }
         /// <summary>
         /// Company.
@@ -791,7 +791,7 @@ namespace Erp.Tablesets
             // numbers its columns differently from MXTaxRegimeRow: here SysRowID is 3 and RowMod
             // is 4.
             base.CreateSpecificProperties(5);
-           InitializeValues(this);
+            InitializeValues(this);
         }
         /// <summary>
         /// Company.
